@@ -4,7 +4,7 @@ using ntTest;
 using Xunit;
 
 public class TestResultTests {
-	//records each event as "kind:message", and can throw on a failure
+	//records each event as "kind:message" (a start records what onStart gives), and can throw on a failure
 	class Recorder : TestListener {
 		public List<string> log = new List<string>();
 		public bool throwOnFailure;
